@@ -9,7 +9,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 public class Game {
-	public GameObject root;   // the scene's one object, holding its scripts
+	public GameObject root;   // the scene's one object
 	public List<GameObject> panels;
 	public Transform carsTr;
 	public Button start;
@@ -25,9 +25,7 @@ public class Game {
 		}
 	}
 
-	public Game () {
-		Build (0);
-	}
+	public Game () => Build (0);
 
 	// a button handler's name is a click; a number lets that many seconds pass in one frame
 	public void Input (string line) {
@@ -51,7 +49,7 @@ public class Game {
 		panels = new List<GameObject> ();
 		carsTr = scene == 1 ? null : new GameObject ().transform;
 		for (int i = 0; carsTr != null && i < 3; i++) {
-			Closed ("car").transform.SetParent (carsTr);
+			Panel (null).transform.SetParent (carsTr);
 		}
 		start = null;
 		timerText = null;
@@ -79,16 +77,13 @@ public class Game {
 		root.SendMessage ("Start");
 	}
 
-	GameObject Closed (string name) {
-		GameObject closed = new GameObject (name);
-		closed.SetActive (false);
-		return closed;
-	}
-
-	// a panel of the scene, closed at first
+	// an object of the scene, closed at first; a car has no name, a panel has
 	GameObject Panel (string name) {
-		GameObject panel = Closed (name);
-		panels.Add (panel);
+		GameObject panel = new GameObject (name);
+		panel.SetActive (false);
+		if (name != null) {
+			panels.Add (panel);
+		}
 		return panel;
 	}
 
@@ -100,6 +95,6 @@ public class Game {
 	// one line of what the player sees
 	public override string ToString () {
 		string ad = Appodeal.shown == Appodeal.INTERSTITIAL ? "interstitial" : Appodeal.shown == Appodeal.REWARDED_VIDEO ? "rewarded video" : "none";
-		return $"scene {SceneManager.active} | car {car} | open: {open} | start can be pressed: {start?.interactable} | timer: {timerText?.text} | last ad: {ad} | last address: {Application.openedURL}";
+		return $"scene {SceneManager.active} | car {car} | open: {open} | start: {start?.interactable} | timer: {timerText?.text} | ad: {ad} | url: {Application.openedURL}";
 	}
 }

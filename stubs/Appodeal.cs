@@ -9,13 +9,9 @@ namespace AppodealAds.Unity.Api {
 		public static int shown;   // the type of the last ad shown, 0 for none
 		static readonly HashSet<int> loaded = new HashSet<int> ();
 
-		public static void initialize (string appKey, int adTypes) {
-			loaded.Add (adTypes);
-		}
+		public static void initialize (string appKey, int adTypes) => loaded.Add (adTypes);
 
-		public static bool isLoaded (int adTypes) {
-			return loaded.Contains (adTypes);
-		}
+		public static bool isLoaded (int adTypes) => loaded.Contains (adTypes);
 
 		public static void show (int adTypes) {
 			if (loaded.Remove (adTypes)) {

@@ -8,9 +8,7 @@ namespace UnityEngine {
 	public class Component {
 		public GameObject gameObject;
 
-		public T GetComponent<T> () {
-			return gameObject.GetComponent<T> ();
-		}
+		public T GetComponent<T> () => gameObject.GetComponent<T> ();
 	}
 
 	public class MonoBehaviour : Component {
@@ -27,9 +25,7 @@ namespace UnityEngine {
 			transform = new Transform { gameObject = this };
 		}
 
-		public void SetActive (bool value) {
-			activeSelf = value;
-		}
+		public void SetActive (bool value) => activeSelf = value;
 
 		public T AddComponent<T> () where T : Component, new () {
 			T component = new T { gameObject = this };
@@ -37,15 +33,12 @@ namespace UnityEngine {
 			return component;
 		}
 
-		public T GetComponent<T> () {
-			return (T)(object)components.Find (c => c is T);
-		}
+		public T GetComponent<T> () => (T)(object)components.Find (c => c is T);
 
 		// calls the method of that name, public or not, on each component that has it
 		public void SendMessage (string methodName) {
 			foreach (Component c in components) {
-				MethodInfo m = c.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
-				m?.Invoke (c, null);
+				c.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke (c, null);
 			}
 		}
 	}
@@ -55,33 +48,23 @@ namespace UnityEngine {
 
 		public int childCount => children.Count;
 
-		public void SetParent (Transform parent) {
-			parent.children.Add (this);
-		}
+		public void SetParent (Transform parent) => parent.children.Add (this);
 
-		public IEnumerator GetEnumerator () {
-			return children.GetEnumerator ();
-		}
+		public IEnumerator GetEnumerator () => children.GetEnumerator ();
 	}
 
 	public static class PlayerPrefs {
 		static readonly Dictionary<string, int> ints = new Dictionary<string, int> ();
 
-		public static int GetInt (string key) {
-			return ints.GetValueOrDefault (key);
-		}
+		public static int GetInt (string key) => ints.GetValueOrDefault (key);
 
-		public static void SetInt (string key, int value) {
-			ints[key] = value;
-		}
+		public static void SetInt (string key, int value) => ints[key] = value;
 	}
 
 	public static class Application {
 		public static string openedURL;   // the last address opened
 
-		public static void OpenURL (string url) {
-			openedURL = url;
-		}
+		public static void OpenURL (string url) => openedURL = url;
 	}
 
 	public static class Time {
@@ -94,9 +77,7 @@ namespace UnityEngine {
 	}
 
 	public static class Mathf {
-		public static int FloorToInt (float f) {
-			return (int)Math.Floor (f);
-		}
+		public static int FloorToInt (float f) => (int)Math.Floor (f);
 	}
 }
 
@@ -109,13 +90,9 @@ namespace UnityEngine.SceneManagement {
 		public static int active;
 		public static int? loading;   // asked for by a handler; the host builds it after the handler returns
 
-		public static Scene GetActiveScene () {
-			return new Scene { buildIndex = active };
-		}
+		public static Scene GetActiveScene () => new Scene { buildIndex = active };
 
-		public static void LoadScene (int sceneBuildIndex) {
-			loading = sceneBuildIndex;
-		}
+		public static void LoadScene (int sceneBuildIndex) => loading = sceneBuildIndex;
 	}
 }
 
