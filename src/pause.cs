@@ -27,7 +27,7 @@ public class pause : MonoBehaviour {
 		timerText.text = Mathf.FloorToInt (timer).ToString () + " Second Left!";
 		if (timer < 1) {   // if time end open game over Panel and time stop
 			endGame();
-			timer = 120;
+			timer = 0;
 		}
 	}
 	public void pauseB(){

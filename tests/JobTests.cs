@@ -92,8 +92,9 @@ public class JobTests {
 	public void CountdownEndsTheGameAndLastsLongerOnTheThirdTrack () {
 		Play ("startButton", "track1", "60.5");
 		Assert.Equal ("59 Second Left!", game.timerText.text);
-		Play ("59");
+		Play ("59", "1");
 		Assert.Equal ("rccCan endGamePanel", game.open);
+		Assert.Equal ("0 Second Left!", game.timerText.text);
 		Assert.False (running);
 		Play ("mainB", "startButton", "track3", "1");
 		Assert.Equal ("299 Second Left!", game.timerText.text);
